@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using Xunit;
 
-// Each job's test reads its part of what the scene prints as it plays.
+// Each test reads its part of what the scene prints as it plays.
 public class Tests
 {
     static readonly string played = Play();
